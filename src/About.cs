@@ -56,7 +56,6 @@ namespace ObvoRia
 			this.lblProduct.Location = new Point(12, 15);
 			this.lblProduct.Name = "lblProduct";
 			this.lblProduct.TabIndex = 0;
-			this.btnOK.DialogResult = DialogResult.OK;
 			this.btnOK.Location = new Point(0x57, 0x2d);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new Size(0x4b, 0x17);

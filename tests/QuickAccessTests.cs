@@ -17,6 +17,7 @@ namespace ObvoRia.Tests
 	public class QuickAccessTests
 	{
 		private static readonly string Stubs = FindStubs();
+		private static readonly List<Timer> Pending = new List<Timer>();
 
 		private static string FindStubs()
 		{
@@ -46,6 +47,9 @@ namespace ObvoRia.Tests
 				form.Close();
 			});
 			ObvoRia.My.MyApplication.Main();
+			// a timer that a failed test left waiting must not fire in the next test's window
+			Pending.ForEach(timer => timer.Dispose());
+			Pending.Clear();
 			if (failure != null)
 			{
 				throw new Exception("failed inside the program's loop", failure);
@@ -55,10 +59,12 @@ namespace ObvoRia.Tests
 		private static void After(int milliseconds, Action action)
 		{
 			Timer timer = new Timer { Interval = milliseconds };
+			Pending.Add(timer);
 			timer.Tick += (sender, e) =>
 			{
 				timer.Stop();
 				timer.Dispose();
+				Pending.Remove(timer);
 				action();
 			};
 			timer.Start();
