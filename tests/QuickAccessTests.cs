@@ -192,8 +192,8 @@ namespace ObvoRia.Tests
 			info.RedirectStandardError = true;
 			using (Process child = Process.Start(info))
 			{
-				string output = child.StandardOutput.ReadToEnd();
 				Assert.True(child.WaitForExit(30000));
+				string output = child.StandardOutput.ReadToEnd();
 				Assert.True(child.ExitCode == 0, output + child.StandardError.ReadToEnd());
 				Assert.Contains("tray icon disposed", output);
 			}
