@@ -707,7 +707,10 @@ namespace ObvoRia
 
 		private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			new About().ShowDialog(this);
+			using (About about = new About())
+			{
+				about.ShowDialog(this);
+			}
 		}
 	}
 }

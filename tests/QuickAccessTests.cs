@@ -178,6 +178,7 @@ namespace ObvoRia.Tests
 				Assert.Equal("About", about.Text);
 				Assert.Equal(name.Name + " " + name.Version, product);
 				Assert.False(about.Visible);
+				Assert.True(about.IsDisposed);
 			});
 		}
 
