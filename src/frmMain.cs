@@ -545,10 +545,9 @@ namespace ObvoRia
 			{
 				Process.Start("appwiz.cpl");
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				ProjectData.SetProjectError(exception1);
-				Exception exception = exception1;
+				ProjectData.SetProjectError(exception);
 				Interaction.MsgBox("Application not found", MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}
@@ -560,10 +559,9 @@ namespace ObvoRia
 			{
 				Process.Start("hdwwiz.cpl");
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				ProjectData.SetProjectError(exception1);
-				Exception exception = exception1;
+				ProjectData.SetProjectError(exception);
 				Interaction.MsgBox("Application not found", MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}
@@ -575,10 +573,9 @@ namespace ObvoRia
 			{
 				Process.Start("timedate.cpl");
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				ProjectData.SetProjectError(exception1);
-				Exception exception = exception1;
+				ProjectData.SetProjectError(exception);
 				Interaction.MsgBox("Application not found", MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}
@@ -590,10 +587,9 @@ namespace ObvoRia
 			{
 				Process.Start("inetcpl.cpl");
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				ProjectData.SetProjectError(exception1);
-				Exception exception = exception1;
+				ProjectData.SetProjectError(exception);
 				Interaction.MsgBox("Application not found", MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}
@@ -605,10 +601,9 @@ namespace ObvoRia
 			{
 				Process.Start("ncpa.cpl");
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				ProjectData.SetProjectError(exception1);
-				Exception exception = exception1;
+				ProjectData.SetProjectError(exception);
 				Interaction.MsgBox("Application not found", MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}
@@ -620,10 +615,9 @@ namespace ObvoRia
 			{
 				Process.Start("sysdm.cpl");
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				ProjectData.SetProjectError(exception1);
-				Exception exception = exception1;
+				ProjectData.SetProjectError(exception);
 				Interaction.MsgBox("Application not found", MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}
@@ -635,10 +629,9 @@ namespace ObvoRia
 			{
 				Process.Start("powercfg.cpl");
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				ProjectData.SetProjectError(exception1);
-				Exception exception = exception1;
+				ProjectData.SetProjectError(exception);
 				Interaction.MsgBox("Application not found", MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}
@@ -650,10 +643,9 @@ namespace ObvoRia
 			{
 				Process.Start("iexplore.exe");
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				ProjectData.SetProjectError(exception1);
-				Exception exception = exception1;
+				ProjectData.SetProjectError(exception);
 				Interaction.MsgBox("Application not found", MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}
@@ -671,10 +663,9 @@ namespace ObvoRia
 			{
 				Process.Start("outlook.exe");
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				ProjectData.SetProjectError(exception1);
-				Exception exception = exception1;
+				ProjectData.SetProjectError(exception);
 				Interaction.MsgBox("Application not found", MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}
@@ -690,10 +681,9 @@ namespace ObvoRia
 			{
 				Process.Start("winword.exe");
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				ProjectData.SetProjectError(exception1);
-				Exception exception = exception1;
+				ProjectData.SetProjectError(exception);
 				Interaction.MsgBox("Application not found", MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}
