@@ -21,8 +21,8 @@ namespace ObvoRia
 		private Button _btnAddHardware;
 		[AccessedThroughProperty("btnInternet")]
 		private Button _btnInternet;
-		[AccessedThroughProperty("Button5")]
-		private Button _Button5;
+		[AccessedThroughProperty("btnNetwork")]
+		private Button _btnNetwork;
 		[AccessedThroughProperty("btnSystem")]
 		private Button _btnSystem;
 		[AccessedThroughProperty("btnPower")]
@@ -79,7 +79,7 @@ namespace ObvoRia
 			this.btnAddPrograms = new Button();
 			this.btnAddHardware = new Button();
 			this.btnInternet = new Button();
-			this.Button5 = new Button();
+			this.btnNetwork = new Button();
 			this.btnSystem = new Button();
 			this.btnPower = new Button();
 			this.btnIE = new Button();
@@ -120,15 +120,15 @@ namespace ObvoRia
 			this.btnInternet.Size = new Size(0x24, 0x21);
 			this.btnInternet.TabIndex = 3;
 			this.btnInternet.UseVisualStyleBackColor = true;
-			this.Button5.Cursor = Cursors.Hand;
-			this.Button5.FlatAppearance.BorderSize = 0;
-			this.Button5.FlatStyle = FlatStyle.Flat;
-			this.Button5.Image = (Image) manager.GetObject("Button5.Image");
-			this.Button5.Location = new Point(20, 0xae);
-			this.Button5.Name = "Button5";
-			this.Button5.Size = new Size(0x24, 0x27);
-			this.Button5.TabIndex = 4;
-			this.Button5.UseVisualStyleBackColor = true;
+			this.btnNetwork.Cursor = Cursors.Hand;
+			this.btnNetwork.FlatAppearance.BorderSize = 0;
+			this.btnNetwork.FlatStyle = FlatStyle.Flat;
+			this.btnNetwork.Image = (Image) manager.GetObject("btnNetwork.Image");
+			this.btnNetwork.Location = new Point(20, 0xae);
+			this.btnNetwork.Name = "btnNetwork";
+			this.btnNetwork.Size = new Size(0x24, 0x27);
+			this.btnNetwork.TabIndex = 4;
+			this.btnNetwork.UseVisualStyleBackColor = true;
 			this.btnSystem.Cursor = Cursors.Hand;
 			this.btnSystem.FlatAppearance.BorderSize = 0;
 			this.btnSystem.FlatStyle = FlatStyle.Flat;
@@ -214,7 +214,7 @@ namespace ObvoRia
 			base.Controls.Add(this.btnIE);
 			base.Controls.Add(this.btnPower);
 			base.Controls.Add(this.btnSystem);
-			base.Controls.Add(this.Button5);
+			base.Controls.Add(this.btnNetwork);
 			base.Controls.Add(this.btnInternet);
 			base.Controls.Add(this.btnAddHardware);
 			base.Controls.Add(this.btnAddPrograms);
@@ -298,24 +298,24 @@ namespace ObvoRia
 			}
 		}
 
-		internal virtual Button Button5
+		internal virtual Button btnNetwork
 		{
 			[DebuggerNonUserCode]
 			get
 			{
-				return this._Button5;
+				return this._btnNetwork;
 			}
 			[DebuggerNonUserCode, MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (this._Button5 != null)
+				if (this._btnNetwork != null)
 				{
-					this._Button5.Click -= new EventHandler(this.Button5_Click);
+					this._btnNetwork.Click -= new EventHandler(this.btnNetwork_Click);
 				}
-				this._Button5 = value;
-				if (this._Button5 != null)
+				this._btnNetwork = value;
+				if (this._btnNetwork != null)
 				{
-					this._Button5.Click += new EventHandler(this.Button5_Click);
+					this._btnNetwork.Click += new EventHandler(this.btnNetwork_Click);
 				}
 			}
 		}
@@ -595,7 +595,7 @@ namespace ObvoRia
 			}
 		}
 
-		private void Button5_Click(object sender, EventArgs e)
+		private void btnNetwork_Click(object sender, EventArgs e)
 		{
 			try
 			{

@@ -75,7 +75,7 @@ namespace ObvoRia.Tests
 			yield return new KeyValuePair<Button, string>(form.btnAddPrograms, "appwiz.cpl");
 			yield return new KeyValuePair<Button, string>(form.btnAddHardware, "hdwwiz.cpl");
 			yield return new KeyValuePair<Button, string>(form.btnInternet, "inetcpl.cpl");
-			yield return new KeyValuePair<Button, string>(form.Button5, "ncpa.cpl");
+			yield return new KeyValuePair<Button, string>(form.btnNetwork, "ncpa.cpl");
 			yield return new KeyValuePair<Button, string>(form.btnSystem, "sysdm.cpl");
 			yield return new KeyValuePair<Button, string>(form.btnPower, "powercfg.cpl");
 			yield return new KeyValuePair<Button, string>(form.btnIE, "iexplore.exe");
