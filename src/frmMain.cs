@@ -244,12 +244,12 @@ namespace ObvoRia
 			{
 				if (this._btnAddPrograms != null)
 				{
-					this._btnAddPrograms.Click -= new EventHandler(this.Button1_Click);
+					this._btnAddPrograms.Click -= new EventHandler(this.btnAddPrograms_Click);
 				}
 				this._btnAddPrograms = value;
 				if (this._btnAddPrograms != null)
 				{
-					this._btnAddPrograms.Click += new EventHandler(this.Button1_Click);
+					this._btnAddPrograms.Click += new EventHandler(this.btnAddPrograms_Click);
 				}
 			}
 		}
@@ -266,12 +266,12 @@ namespace ObvoRia
 			{
 				if (this._btnAddHardware != null)
 				{
-					this._btnAddHardware.Click -= new EventHandler(this.Button2_Click);
+					this._btnAddHardware.Click -= new EventHandler(this.btnAddHardware_Click);
 				}
 				this._btnAddHardware = value;
 				if (this._btnAddHardware != null)
 				{
-					this._btnAddHardware.Click += new EventHandler(this.Button2_Click);
+					this._btnAddHardware.Click += new EventHandler(this.btnAddHardware_Click);
 				}
 			}
 		}
@@ -539,7 +539,7 @@ namespace ObvoRia
 		}
 
 		// Events
-		private void Button1_Click(object sender, EventArgs e)
+		private void btnAddPrograms_Click(object sender, EventArgs e)
 		{
 			try
 			{
@@ -553,7 +553,7 @@ namespace ObvoRia
 			}
 		}
 
-		private void Button2_Click(object sender, EventArgs e)
+		private void btnAddHardware_Click(object sender, EventArgs e)
 		{
 			try
 			{
