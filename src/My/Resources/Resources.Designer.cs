@@ -23,8 +23,7 @@ namespace ObvoRia.My.Resources
 			{
 				if (ReferenceEquals(resourceMan, null))
 				{
-					ResourceManager manager = new ResourceManager("ObvoRia.Resources", typeof(Resources).Assembly);
-					resourceMan = manager;
+					resourceMan = new ResourceManager("ObvoRia.Resources", typeof(Resources).Assembly);
 				}
 				return resourceMan;
 			}
