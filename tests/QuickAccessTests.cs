@@ -203,9 +203,8 @@ namespace ObvoRia.Tests
 		// The child process of the Exit tests: clicks the named item in the running program.
 		public static int Main(string[] args)
 		{
-			After(300, () =>
+			RunProgram(form =>
 			{
-				frmMain form = Application.OpenForms.OfType<frmMain>().Single();
 				form.NotifyIcon1.Disposed += (sender, e) => Console.WriteLine("tray icon disposed");
 				if (args[0] == "btnExit")
 				{
@@ -216,7 +215,6 @@ namespace ObvoRia.Tests
 					form.ExitToolStripMenuItem.PerformClick();
 				}
 			});
-			ObvoRia.My.MyApplication.Main();
 			return 3;
 		}
 	}
